@@ -1,0 +1,25 @@
+using System;
+
+[Serializable]
+public class CollideDestroyPlayer : UnityEngine.MonoBehaviour
+{ 
+	public virtual void  Start (){
+	}
+	
+	public virtual void  Update (){
+	}
+	
+	public virtual void  OnTriggerEnter2D ( UnityEngine.Collider2D obj  ){
+		var name = obj.gameObject.name;
+		// The match is on the exact name, not the tag. Instantiate appends "(Clone)", so respawned
+		// copies have a different name.
+		if (name == "plaier") 
+			{
+			UnityEngine.Object.Destroy(gameObject);
+			UnityEngine.Object.Destroy(obj.gameObject);
+		}
+	}
+	
+	public virtual void  Main (){
+	}
+}
