@@ -11,7 +11,7 @@ public class CoinPickup1 : MonoBehaviour
     public virtual void OnTriggerEnter2D(Collider2D info)
     {
         // Adds 10 per Player-tagged trigger entry; the coin itself is not removed here.
-        if (info.tag == "Player") ScoreSystem.myScore += 10;
+        if (info.tag == "Player") ScoreSystem1.myScore += 10;
     }
 
     public virtual void Main()

@@ -16,6 +16,7 @@ public class ScoreSystem1 : MonoBehaviour
 
     public virtual void Update()
     {
+        PlayerPrefs.SetInt("TotalScore", myScore);
     }
 
     public virtual void OnGUI()
