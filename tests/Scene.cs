@@ -21,6 +21,12 @@ public class Scene
         return new GameObject(name) { tag = tag };
     }
 
+    // A script given by its type, as the inspector would attach it.
+    protected static dynamic Add(GameObject obj, Type script)
+    {
+        return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(obj, null);
+    }
+
     // The trigger entry that the engine's physics would report.
     protected static void Enter(GameObject trigger, GameObject other)
     {
