@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -41,7 +42,7 @@ namespace UnityEngine
             var scripts = new List<MonoBehaviour>();
             foreach (var obj in objects.ToArray())
             {
-                if (obj.active) scripts.AddRange(obj.components.FindAll(c => c is MonoBehaviour).ConvertAll(c => (MonoBehaviour) c));
+                if (obj.active) scripts.AddRange(obj.components.OfType<MonoBehaviour>());
             }
             foreach (var script in scripts)
             {
