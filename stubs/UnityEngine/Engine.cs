@@ -27,7 +27,7 @@ namespace UnityEngine
             time = 0;
             frame = 0;
             Input.SetMouse(new Vector3(), false);
-            Input.down = false;
+            Input.down = Input.wasHeld = false;
             Application.loadedLevelName = null;
         }
 
