@@ -45,6 +45,15 @@ namespace UnityEngine
         {
             floats[name] = value;
         }
+
+        // A copy keeps its own state apart from the original's.
+        internal override Component Copy()
+        {
+            var copy = (Animator) base.Copy();
+            copy.triggers = new List<string>(triggers);
+            copy.floats = new Dictionary<string, float>(floats);
+            return copy;
+        }
     }
 
     public class AudioClip : Object

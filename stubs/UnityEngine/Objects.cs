@@ -25,7 +25,7 @@ namespace UnityEngine
             foreach (var component in source.components)
             {
                 if (component is Transform) continue;
-                var clone = (Component) component.MemberwiseClone();
+                var clone = component.Copy();
                 clone.gameObject = copy;
                 copy.components.Add(clone);
             }
@@ -89,6 +89,8 @@ namespace UnityEngine
         }
 
         public Component GetComponent(string type) => gameObject.GetComponent(type);
+
+        internal virtual Component Copy() => (Component) MemberwiseClone();
 
         public Component GetComponent(Type type) => gameObject.GetComponent(type);
     }
