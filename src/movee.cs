@@ -27,13 +27,12 @@ public class movee : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool i = true;
         // RepeatButton reports true on every frame it is held, so the jump flag is what limits
         // this to one jump per landing.
         if (GUI.RepeatButton(new Rect(Screen.width - 120, Screen.height - 100, 120, 100), btnTexture))
         {
             anim.SetFloat("Speed", 0.001f);
-            if (jump == i)
+            if (jump)
             {
                 rigidbody2D.velocity = new Vector2(rigidbody2D.velocity.x, jumpspeed);
                 jump = false;

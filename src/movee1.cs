@@ -26,13 +26,12 @@ public class movee1 : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool i = true;
         // Unlike movee, the 120-wide button starts 100 from the right edge, so 20 pixels fall off
         // screen.
         if (GUI.RepeatButton(new Rect(Screen.width - 100, Screen.height - 100, 120, 100), btnTexture))
         {
             anim.SetFloat("Speed", 0.001f);
-            if (jump == i)
+            if (jump)
             {
                 // Only vertical velocity is replaced; horizontal velocity is kept.
                 rigidbody2D.velocity = new Vector2(rigidbody2D.velocity.x, jumpspeed);
