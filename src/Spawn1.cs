@@ -16,7 +16,7 @@ public class Spawn1 : MonoBehaviour
             other.transform.position = dest.position;
             other.transform.rotation = dest.rotation;
             // The clip is optional; the unassigned case is skipped.
-            if ((bool) sound) AudioSource.PlayClipAtPoint(sound, dest.position);
+            if (sound) AudioSource.PlayClipAtPoint(sound, dest.position);
         }
     }
 
