@@ -147,18 +147,18 @@ public class MenuLevelLock : UnityEngine.MonoBehaviour
 		if (UnityEngine.Input.GetMouseButtonDown(0)) 
 			{
 			// This is a 3D ray, so the level colliders must be 3D and lie within 20 units.
-			var jd = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition)  ;
-			var jh = default(UnityEngine.RaycastHit);
-			if (UnityEngine.Physics.Raycast(jd,out jh,20)) 
+			var ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition)  ;
+			UnityEngine.RaycastHit hit;
+			if (UnityEngine.Physics.Raycast(ray,out hit,20)) 
 				{
 				// The name of the hit collider's object is compared exactly, so renaming it in the
 				// scene stops that level from loading.
-				if (jh.collider.name == "Level1Collider") UnityEngine.Application.LoadLevel("level1") ;
-				if (jh.collider.name == "Level2Collider") UnityEngine.Application.LoadLevel("level2") ;
-				if (jh.collider.name == "Level3Collider") UnityEngine.Application.LoadLevel("level3") ;
-				if (jh.collider.name == "Level4Collider") UnityEngine.Application.LoadLevel("level4") ;
-				if (jh.collider.name == "Level5Collider") UnityEngine.Application.LoadLevel("level5") ;
-				if (jh.collider.name == "Level6Collider") UnityEngine.Application.LoadLevel("level6") ;
+				if (hit.collider.name == "Level1Collider") UnityEngine.Application.LoadLevel("level1") ;
+				if (hit.collider.name == "Level2Collider") UnityEngine.Application.LoadLevel("level2") ;
+				if (hit.collider.name == "Level3Collider") UnityEngine.Application.LoadLevel("level3") ;
+				if (hit.collider.name == "Level4Collider") UnityEngine.Application.LoadLevel("level4") ;
+				if (hit.collider.name == "Level5Collider") UnityEngine.Application.LoadLevel("level5") ;
+				if (hit.collider.name == "Level6Collider") UnityEngine.Application.LoadLevel("level6") ;
 			}
 		}
 	}

@@ -134,16 +134,16 @@ public class MenuLevelLock1 : UnityEngine.MonoBehaviour
 		if (UnityEngine.Input.GetMouseButtonDown(0)) 
 			{
 			// Physics.Raycast only hits 3D colliders, and only within 20 units along the ray.
-			var jd = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition)  ;
-			var jh = default(UnityEngine.RaycastHit);
-			if (UnityEngine.Physics.Raycast(jd,out jh,20)) 
+			var ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition)  ;
+			UnityEngine.RaycastHit hit;
+			if (UnityEngine.Physics.Raycast(ray,out hit,20)) 
 				{
 				// The exact name of the hit collider's object decides which scene loads.
-				if (jh.collider.name == "Level7Collider") UnityEngine.Application.LoadLevel("level7") ;
-				if (jh.collider.name == "Level8Collider") UnityEngine.Application.LoadLevel("level8") ;
-				if (jh.collider.name == "Level9Collider") UnityEngine.Application.LoadLevel("level9") ;
-				if (jh.collider.name == "Level4Collider") UnityEngine.Application.LoadLevel("level10") ;
-				if (jh.collider.name == "Level5Collider") UnityEngine.Application.LoadLevel("level11") ;
+				if (hit.collider.name == "Level7Collider") UnityEngine.Application.LoadLevel("level7") ;
+				if (hit.collider.name == "Level8Collider") UnityEngine.Application.LoadLevel("level8") ;
+				if (hit.collider.name == "Level9Collider") UnityEngine.Application.LoadLevel("level9") ;
+				if (hit.collider.name == "Level4Collider") UnityEngine.Application.LoadLevel("level10") ;
+				if (hit.collider.name == "Level5Collider") UnityEngine.Application.LoadLevel("level11") ;
 			}
 		}
 	}
