@@ -14,13 +14,13 @@ public class AnimationOntrigger : UnityEngine.MonoBehaviour
 	}
 	
 	public virtual void  OnTriggerEnter2D ( UnityEngine.Collider2D obj  ){
-		var name = obj.gameObject.name;
-		if (name == "30,9") 
+		var objectName = obj.gameObject.name;
+		if (objectName == "30,9") 
 			{
 			UnityEngine.Object.Destroy(gameObject);
 			UnityEngine.Object.Destroy(obj.gameObject);
 		}
-		if (name == "idel1") UnityEngine.Object.Destroy(gameObject);
+		if (objectName == "idel1") UnityEngine.Object.Destroy(gameObject);
 	}
 	
 	public virtual void  Main (){

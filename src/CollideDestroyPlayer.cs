@@ -10,10 +10,10 @@ public class CollideDestroyPlayer : UnityEngine.MonoBehaviour
 	}
 	
 	public virtual void  OnTriggerEnter2D ( UnityEngine.Collider2D obj  ){
-		var name = obj.gameObject.name;
+		var objectName = obj.gameObject.name;
 		// The match is on the exact name, not the tag. Instantiate appends "(Clone)", so respawned
 		// copies have a different name.
-		if (name == "plaier") 
+		if (objectName == "plaier") 
 			{
 			UnityEngine.Object.Destroy(gameObject);
 			UnityEngine.Object.Destroy(obj.gameObject);
