@@ -14,8 +14,8 @@ public class PlayerRespawn : UnityEngine.MonoBehaviour
 	public virtual void  OnTriggerEnter2D ( UnityEngine.Collider2D other  ){
 		UnityEngine.Object.Destroy(other.gameObject);
 		UnityEngine.GameObject newPlayer = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(Player, spawnPoint.position, UnityEngine.Quaternion.identity));
-		var cam = (SmoothFollow2)(UnityEngine.Camera.main.GetComponent(typeof(SmoothFollow2) ));
-		cam.target = newPlayer.transform;
+		var cameraFollow = (SmoothFollow2)(UnityEngine.Camera.main.GetComponent(typeof(SmoothFollow2) ));
+		cameraFollow.target = newPlayer.transform;
 	}
 	
 	public virtual void  Update (){

@@ -13,10 +13,10 @@ public class PlayerRespawn1 : MonoBehaviour
         // the player.
         Destroy(other.gameObject);
         GameObject newPlayer = (GameObject) Instantiate(Player, this.spawnPoint.position, UnityEngine.Quaternion.identity);
-        SmoothFollow2 scriptF = (SmoothFollow2) Camera.main.GetComponent(typeof(SmoothFollow2));
+        SmoothFollow2 cameraFollow = (SmoothFollow2) Camera.main.GetComponent(typeof(SmoothFollow2));
         // The camera's SmoothFollow2 has to be repointed at the new instance, since its old target
         // is destroyed.
-        scriptF.target = newPlayer.transform;
+        cameraFollow.target = newPlayer.transform;
     }
 
     public virtual void Update()
