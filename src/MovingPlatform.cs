@@ -7,9 +7,9 @@ using System;
 [Serializable]
 public class MovingPlatform : UnityEngine.MonoBehaviour
 { 
-	private float Xpos;
+	private float startX;
 	
-	private float Ypos;
+	private float startY;
 	
 	public bool Vert;
 	
@@ -17,11 +17,11 @@ public class MovingPlatform : UnityEngine.MonoBehaviour
 	
 	public float step;
 	
-	private bool max;
+	private bool reachedMax;
 	
 	public virtual void  Start (){
-		Xpos = transform.position.x;
-		Ypos = transform.position.y;
+		startX = transform.position.x;
+		startY = transform.position.y;
 	}
 	
 	/// <summary>
@@ -31,23 +31,23 @@ public class MovingPlatform : UnityEngine.MonoBehaviour
 	public virtual void  Update (){
 		if (Vert) 
 			{
-			if (transform.position.y >= (Ypos + maxAmount)) max = true;
+			if (transform.position.y >= (startY + maxAmount)) reachedMax = true;
 			else
 			{
-				if (transform.position.y <= Ypos) max = false;
+				if (transform.position.y <= startY) reachedMax = false;
 			}
 		}
 		else
 		{
-			if (transform.position.x >= (Xpos + maxAmount)) max = true;
+			if (transform.position.x >= (startX + maxAmount)) reachedMax = true;
 			else
 			{
-				if (transform.position.x <= Xpos) max = false;
+				if (transform.position.x <= startX) reachedMax = false;
 			}
 		}
 		if (Vert) 
 			{
-			if (!max) 
+			if (!reachedMax) 
 				{
 				var pos = transform.position;
 				pos.y = transform.position.y + step;
@@ -62,7 +62,7 @@ public class MovingPlatform : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			if (!max) 
+			if (!reachedMax) 
 				{
 				var pos = transform.position;
 				pos.x = transform.position.x + step;
